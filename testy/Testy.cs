@@ -44,13 +44,15 @@ namespace Testy
             Assert.Equal(oczekiwane, uruchom("Krotki").Split(Environment.NewLine));
         }
 
-        [Fact]
-        public void MaszynaTuringaCzytaPlikiIWypisujeStan()
+        [Theory]
+        [InlineData("ABaBA")]
+        [InlineData("ABaBA\r\n")]
+        public void MaszynaTuringaCzytaPlikiIWypisujeStan(string taśma)
         {
             string folder = Directory.CreateTempSubdirectory().FullName;
             string poprzedniFolder = Directory.GetCurrentDirectory();
             File.WriteAllLines(Path.Combine(folder, "program.txt"), new[] { "aA -> bBP", "bB -> aAL" });
-            File.WriteAllText(Path.Combine(folder, "taśma.txt"), "ABaBA");
+            File.WriteAllText(Path.Combine(folder, "taśma.txt"), taśma);
             string wyjście;
             Directory.SetCurrentDirectory(folder);
             try

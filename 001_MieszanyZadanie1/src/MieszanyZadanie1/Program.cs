@@ -8,7 +8,7 @@ namespace MaszynaTuringa
         static void Main(string[] args)
         {
             string[] program= File.ReadAllLines("program.txt");
-            string taśma = File.ReadAllText("taśma.txt");
+            string taśma = File.ReadAllText("taśma.txt").TrimEnd('\r', '\n');
 
             Console.WriteLine("Początkowy stan maszyny: " + taśma);
             Console.WriteLine("Program: ");
