@@ -4,7 +4,7 @@ namespace Krotki
 {
     class Program
     {
-        static (int całość, double częściUłamkowa) podzielNaCzęści(double liczba)
+        static (int całość, double częśćUłamkowa) podzielNaCzęści(double liczba)
         {
             int całość = (int)Math.Truncate(liczba);
             return (całość, liczba - całość);
@@ -36,10 +36,10 @@ namespace Krotki
             Console.WriteLine(krotka2.Item3);
 
             double liczba = Math.PI;
-            var cześci = podzielNaCzęści(liczba);
+            var części = podzielNaCzęści(liczba);
             Console.WriteLine(liczba);
-            Console.WriteLine(cześci.całość);
-            Console.WriteLine(cześci.częściUłamkowa);
+            Console.WriteLine(części.całość);
+            Console.WriteLine(części.częśćUłamkowa);
 
             Console.WriteLine(rozwiążRównanieKwadratowe(1, -2, 1));
             Console.WriteLine(rozwiążRównanieKwadratowe(1, 0, -1));
